@@ -1,0 +1,7 @@
+using UnityEngine;
+
+[System.Serializable]
+	
+public class stars : MonoBehaviour {
+	public override void Main () {}
+}
