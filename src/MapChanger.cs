@@ -1,5 +1,6 @@
 using System;
 using UnityEngine;
+using UnityScript.Lang;
 
 /// <summary>
 /// Track grid with ten tracks in two rows of five. Each slot's button style follows that track's
