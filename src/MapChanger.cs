@@ -337,6 +337,7 @@ public class MapChanger : MonoBehaviour
 			{
 				if (GUI.Button(new Rect(13, 152, 90, 104), string.Empty, map6st0))
 				{
+					theBrain.selectedrace = 6;
 					Application.LoadLevel(11);
 					window = 4;
 				}
@@ -346,6 +347,7 @@ public class MapChanger : MonoBehaviour
 			{
 				if (GUI.Button(new Rect(13, 152, 90, 104), string.Empty, map6st1))
 				{
+					theBrain.selectedrace = 6;
 					Application.LoadLevel(11);
 					window = 4;
 				}

@@ -48,6 +48,7 @@ public class finishtrigP : MonoBehaviour
 		{
 			UnityEngine.Object.Destroy(GameObject.FindWithTag("gameBike working"));
 			window = 2;
+			curenttime = myTimer;
 			// The total is only computed here, e.g. MoneyCount 100 + moneyrace 25 gives 125.
 			// BrainScript's MoneyCount itself is not changed.
 			NewMoneyCount = theBrain.MoneyCount + moneyrace;

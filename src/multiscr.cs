@@ -32,7 +32,7 @@ public class multiscr : MonoBehaviour {
 		ride = GameObject.Find ("ride").guiTexture;
 		toml = GameObject.Find ("toml").guiTexture;
 		tomm = GameObject.Find ("tomm").guiTexture;
-		tomb = GameObject.Find ("tonb").guiTexture;
+		tomb = GameObject.Find ("tomb").guiTexture;
 		hat =  GameObject.Find ("hat").guiTexture;
 	}
 
