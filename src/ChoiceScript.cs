@@ -38,6 +38,7 @@ public class ChoiceScript : MonoBehaviour
 			{
 				PersonIndex = 0;
 			}
+			StopAllCoroutines();
 			StartCoroutine(Get());
 		}
 		if (GUI.Button(new Rect((float)Screen.width / 3.8f, Screen.height / 2, 35f, 35f), "<"))
@@ -49,6 +50,7 @@ public class ChoiceScript : MonoBehaviour
 			{
 				PersonIndex = LastPerson;
 			}
+			StopAllCoroutines();
 			StartCoroutine(Get());
 		}
 	}

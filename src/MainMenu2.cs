@@ -108,9 +108,15 @@ public class MainMenu2 : MonoBehaviour
 				// The slider reads and writes the global AudioListener.volume in the range 0 to 1,
 				// so it always shows the current value.
 				AudioListener.volume = GUI.HorizontalSlider(new Rect(125f, 270f, 245f, 45f), AudioListener.volume, 0f, 1f);
-				QualitySettings.currentLevel = QualityLevel.Fast;
-				QualitySettings.currentLevel = QualityLevel.Simple;
 				// GUI.Toggle returns its new state. A true result assigns that quality level.
+				if (GUI.Toggle(new Rect(300f, 40f, 120f, 66f), QualitySettings.currentLevel == QualityLevel.Fast, string.Empty, fast))
+				{
+					QualitySettings.currentLevel = QualityLevel.Fast;
+				}
+				if (GUI.Toggle(new Rect(300f, 80f, 120f, 66f), QualitySettings.currentLevel == QualityLevel.Simple, string.Empty, simple))
+				{
+					QualitySettings.currentLevel = QualityLevel.Simple;
+				}
 				if (GUI.Toggle(new Rect(300f, 120f, 120f, 66f), QualitySettings.currentLevel == QualityLevel.Good, string.Empty, good))
 				{
 					QualitySettings.currentLevel = QualityLevel.Good;

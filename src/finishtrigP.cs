@@ -79,7 +79,7 @@ public class finishtrigP : MonoBehaviour
 				window = 0;
 				Application.LoadLevel(4);
 			}
-			if (GUI.Button(new Rect(320f, 270f, 161f, 50f), string.Empty, restart) || Input.GetKey("escape"))
+			if (GUI.Button(new Rect(320f, 270f, 161f, 50f), string.Empty, restart))
 			{
 				// Restart reloads level 4 + 2 × selectedrace for races 1 to 5 (6, 8, 10, 12, 14).
 				// Any other value loads nothing.

@@ -8,7 +8,7 @@ public class multiscr : MonoBehaviour {
 	public AudioClip crashs;
 	public AudioClip kiks;
 	public AudioClip snares;
-	public Touch[] touches = Input.touches;
+	public Touch[] touches;
 	public GUISkin skin;
 	public GUIStyle style;
 
@@ -26,6 +26,7 @@ public class multiscr : MonoBehaviour {
 	/// throws.
 	/// </summary>
 	public override void Awake(){
+		touches = Input.touches;
 		crash = GameObject.Find ("crash").guiTexture;
 		kik = GameObject.Find ("kik").guiTexture;
 		snare = GameObject.Find ("snare").guiTexture;

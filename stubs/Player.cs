@@ -152,6 +152,7 @@ namespace UnityEngine
 		}
 
 		internal static void StartCoroutine(MonoBehaviour owner, IEnumerator routine) => Resume(owner, routine);
+		internal static void StopAllCoroutines(MonoBehaviour owner) => routines.RemoveAll(r => r.owner == owner);
 
 		// Runs the routine to its next yield; WaitForSeconds counts scaled time.
 		static void Resume(MonoBehaviour owner, IEnumerator routine)

@@ -190,6 +190,7 @@ namespace UnityEngine
 		public virtual void Main() { }
 
 		public void StartCoroutine(System.Collections.IEnumerator routine) => Player.StartCoroutine(this, routine);
+		public void StopAllCoroutines() => Player.StopAllCoroutines(this);
 	}
 
 	public class WaitForSeconds

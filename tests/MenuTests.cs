@@ -36,6 +36,7 @@ public class MenuTests : Play
 		Game.Run($"tap {(int)(slider.x + slider.width / 4)} {(int)(slider.y + 10)}");
 		Assert.InRange(AudioListener.volume, 0.24f, 0.26f);
 		Tap("good");
+		Game.Run("wait 0");
 		Assert.Equal(QualityLevel.Good, QualitySettings.currentLevel);
 		Tap("fantastik");
 		Assert.Equal(QualityLevel.Beautiful, QualitySettings.currentLevel);

@@ -72,6 +72,7 @@ public class RaceTests : Play
 		Assert.Contains("\"+ PTS 25\"", screen);
 		Assert.Equal(125, finish.NewMoneyCount);
 		Assert.Contains(time, Game.Run("wait 1"));
+		Game.Brain.selectedrace = 1;
 		Game.Run("key escape");
 		Assert.Equal(4, Player.Level);
 	}
@@ -193,6 +194,10 @@ public class RaceTests : Play
 			Game.Run("wait 0.3");
 			Assert.Equal($"Person{person}(Clone)", Assert.Single(Player.Scene, g => g.tag == "Player").name);
 		}
+		Tap(">");
+		Tap(">");
+		Game.Run("wait 0.3");
+		Assert.Equal("Person2(Clone)", Assert.Single(Player.Scene, g => g.tag == "Player").name);
 	}
 
 	[Fact]
