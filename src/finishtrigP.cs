@@ -1,5 +1,4 @@
 using System;
-using Boo.Lang.Runtime;
 using UnityEngine;
 using UnityScript.Lang;
 
@@ -72,8 +71,8 @@ public class finishtrigP : MonoBehaviour
 			// rects use the 480x320 layout.
 			GUI.Box(new Rect(0f, 0f, Screen.width, Screen.height), string.Empty, style2);
 			AutoResize(480, 320);
-			GUI.Label(new Rect(200f, 145f, 240f, 160f), RuntimeServices.op_Addition("YOUr TIME: ", curenttime.ToString("F2")), style1);
-			GUI.Label(new Rect(200f, 175f, 240f, 160f), RuntimeServices.op_Addition("+ PTS ", moneyrace), style1);
+			GUI.Label(new Rect(200f, 145f, 240f, 160f), "YOUr TIME: " + curenttime.ToString("F2"), style1);
+			GUI.Label(new Rect(200f, 175f, 240f, 160f), "+ PTS " + moneyrace, style1);
 			if (GUI.Button(new Rect(10f, 270f, 100f, 50f), string.Empty, back) || Input.GetKey("escape"))
 			{
 				window = 0;
