@@ -120,7 +120,7 @@ UnityEngine.Application.LoadLevel(4);
 }
     public static void AutoResize(int screenWidth, int screenHeight)
 {
-var resizeRatio = new UnityEngine.Vector2(UnityEngine.Screen.width / UnityScript.Lang.UnityBuiltins.parseFloat(screenWidth),UnityEngine.Screen.height / UnityScript.Lang.UnityBuiltins.parseFloat(screenHeight));
+var resizeRatio = new UnityEngine.Vector2((float)UnityEngine.Screen.width / screenWidth,(float)UnityEngine.Screen.height / screenHeight);
 UnityEngine.GUI.matrix = UnityEngine.Matrix4x4.TRS(UnityEngine.Vector3.zero,UnityEngine.Quaternion.identity,new UnityEngine.Vector3(resizeRatio.x,resizeRatio.y,1));
 }
     public virtual new void Main()

@@ -49,7 +49,7 @@ public class multiscr : MonoBehaviour {
 	/// </summary>
 	public static void AutoResize(int screenWidth, int screenHeight)
 	{
-		Vector2 resizeRatio = new Vector2((float)Screen.width / (float)screenWidth, (float)Screen.height / (float)screenHeight);
+		Vector2 resizeRatio = new Vector2((float)Screen.width / screenWidth, (float)Screen.height / screenHeight);
 		GUI.matrix = Matrix4x4.TRS( Vector3.zero, Quaternion.identity, new Vector3( resizeRatio.x, resizeRatio.y, 1.0f ) );
 
 	}	
