@@ -10,32 +10,32 @@ public class WheelAlignment_Script : MonoBehaviour {
 	public override void Update ()
 	{
 		
-		RaycastHit a = default(RaycastHit);
+		RaycastHit hit;
 
-		var b = CorrespondingCollider.transform.TransformPoint(CorrespondingCollider.center);
+		var wheelCenter = CorrespondingCollider.transform.TransformPoint(CorrespondingCollider.center);
 
-		if(Physics.Raycast(b, -CorrespondingCollider.transform.up, out a, (CorrespondingCollider.suspensionDistance + CorrespondingCollider.radius)))
+		if(Physics.Raycast(wheelCenter, -CorrespondingCollider.transform.up, out hit, (CorrespondingCollider.suspensionDistance + CorrespondingCollider.radius)))
 		{
-			transform.position = a.point + CorrespondingCollider.transform.up * CorrespondingCollider.radius;
+			transform.position = hit.point + CorrespondingCollider.transform.up * CorrespondingCollider.radius;
 		}
 		else
 		{
-			transform.position = b - CorrespondingCollider.transform.up * CorrespondingCollider.suspensionDistance;
+			transform.position = wheelCenter - CorrespondingCollider.transform.up * CorrespondingCollider.suspensionDistance;
 		}
 		// The spin from the previous frame is applied before the angle advances.
 		transform.rotation = CorrespondingCollider.transform.rotation * Quaternion.Euler(RotationValue, CorrespondingCollider.steerAngle, 0);
 		// Degrees per second equal rpm * 6, so 50 rpm adds 300 degrees each second.
 		RotationValue = RotationValue + CorrespondingCollider.rpm * 6 * Time.deltaTime;
 
-		var d = default(WheelHit);
-		CorrespondingCollider.GetGroundHit(out d);
+		WheelHit wheelHit;
+		CorrespondingCollider.GetGroundHit(out wheelHit);
 
 		// Threshold is 2 here; one effect is instantiated each frame while exceeded.
-		if(Mathf.Abs(d.sidewaysSlip) > 2f)
+		if(Mathf.Abs(wheelHit.sidewaysSlip) > 2f)
 		{
 			if( SlipPrefab != null)
 			{
-				Instantiate(SlipPrefab, d.point, Quaternion.identity);
+				Instantiate(SlipPrefab, wheelHit.point, Quaternion.identity);
 			}
 
 		}
