@@ -28,10 +28,9 @@ public class ChoiceScript : MonoBehaviour
 		// Both buttons destroy the current "Player" object and wrap PersonIndex within
 		// 0..LastPerson. Persons must therefore hold at least LastPerson + 1 entries, 16 with the
 		// default of 15.
-		if (GUI.Button(new Rect((float)Screen.width / 1.4f, Screen.height / 2, 35f, 35f), ">"))
+		if (GUI.Button(new Rect(Screen.width / 1.4f, Screen.height / 2, 35f, 35f), ">"))
 		{
-			GameObject gameObject = GameObject.FindWithTag("Player");
-			UnityEngine.Object.Destroy(gameObject);
+			UnityEngine.Object.Destroy(GameObject.FindWithTag("Player"));
 			PersonIndex++;
 			if (PersonIndex > LastPerson)
 			{
@@ -40,10 +39,9 @@ public class ChoiceScript : MonoBehaviour
 			StopAllCoroutines();
 			StartCoroutine(Get());
 		}
-		if (GUI.Button(new Rect((float)Screen.width / 3.8f, Screen.height / 2, 35f, 35f), "<"))
+		if (GUI.Button(new Rect(Screen.width / 3.8f, Screen.height / 2, 35f, 35f), "<"))
 		{
-			GameObject gameObject2 = GameObject.FindWithTag("Player");
-			UnityEngine.Object.Destroy(gameObject2);
+			UnityEngine.Object.Destroy(GameObject.FindWithTag("Player"));
 			PersonIndex--;
 			if (PersonIndex < 0)
 			{
@@ -59,10 +57,9 @@ public class ChoiceScript : MonoBehaviour
 	/// </summary>
 	public virtual IEnumerator Get()
 	{
-		GameObject instance = default(GameObject);
 		GameObject Person = Persons[PersonIndex];
 		yield return new WaitForSeconds(0.2f);
-		instance = UnityEngine.Object.Instantiate(Person, transform.position, transform.rotation) as GameObject;
+		GameObject instance = UnityEngine.Object.Instantiate(Person, transform.position, transform.rotation) as GameObject;
 		instance.tag = "Player";
 	}
 }
