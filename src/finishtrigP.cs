@@ -57,7 +57,6 @@ public class finishtrigP : MonoBehaviour
 	{
 		if (!(myTimer <= 0f))
 		{
-			myTimer.ToString("F0");
 			myTimer += Time.deltaTime;
 		}
 	}
