@@ -101,9 +101,11 @@ namespace UnityEngine
 			AwakeNew();
 		}
 
-		public static void AwakeNew()
+		public static void AwakeNew() => Wake(Behaviours());
+
+		static void Wake(IEnumerable<MonoBehaviour> behaviours)
 		{
-			foreach (MonoBehaviour b in Behaviours())
+			foreach (MonoBehaviour b in behaviours)
 				if (awoken.Add(b))
 					Send(b, "Awake");
 		}
@@ -145,9 +147,7 @@ namespace UnityEngine
 				}
 			copy.transform.position = position;
 			copy.transform.rotation = rotation;
-			foreach (MonoBehaviour b in copy.components.OfType<MonoBehaviour>())
-				if (awoken.Add(b))
-					Send(b, "Awake");
+			Wake(copy.components.OfType<MonoBehaviour>());
 			return original is GameObject ? copy : copy.components[source.components.IndexOf((Component)original)];
 		}
 
